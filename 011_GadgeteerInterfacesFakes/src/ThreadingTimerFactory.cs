@@ -134,8 +134,15 @@ namespace Gadgeteer.Interfaces.Fakes
             /// </summary>
             public void Restart()
             {
-                // Restart does nothing on a stopped timer; it does not start it.
-                this.AdjustTimer();
+                // A stopped one-shot timer starts at once; a running timer restarts its countdown.
+                if (this.timer == null && this.Behavior == TimerBehavior.RunOnce)
+                {
+                    this.Start();
+                }
+                else
+                {
+                    this.AdjustTimer();
+                }
             }
 
             /// <summary>
@@ -193,10 +200,10 @@ namespace Gadgeteer.Interfaces.Fakes
             {
                 switch (this.Behavior)
                 {
-                    case TimerBehavior.Periodic:
+                    case TimerBehavior.RunContinuously:
                         this.OnTick();
                         break;
-                    case TimerBehavior.OneShot:
+                    case TimerBehavior.RunOnce:
                     // A one-shot timer is stopped before the handler runs, so the handler may call
                     // Start to arm it again.
                     default:

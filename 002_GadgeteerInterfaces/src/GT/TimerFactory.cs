@@ -10,7 +10,7 @@ namespace Gadgeteer.Interfaces.GT
         {
             // A due time that differs from the interval is rejected, because the wrapped timer
             // takes only one period and has no separate initial delay.
-            if (dueIn.Milliseconds != interval.Milliseconds)
+            if (dueIn != interval)
                 throw new NotSupportedException("Delays are not supported in NET.MF Timer, might be added by combining 2 timers later on (1: due by RunOnce timer, 2: create from 1.Tick");
 
             var timer = new Timer(interval, behavior.Convert());

@@ -1,5 +1,3 @@
-using Gadgeteer.Modules.Module.NetworkModule;
-
 namespace Gadgeteer.Interfaces.Network 
 {
 	/// <summary>

@@ -69,7 +69,7 @@ namespace Gadgeteer.Interfaces.GHI.Btn
         {
             // Copying the delegate to a local first means an unsubscription between the null check
             // and the call cannot cause a null invocation.
-            ButtonEventHandler handler = this.buttonPressed;
+            ButtonEventHandler handler = this.buttonReleased;
 
             if (handler != null)
             {
@@ -79,7 +79,7 @@ namespace Gadgeteer.Interfaces.GHI.Btn
 
         private void button_ButtonPressed(Button sender, Button.ButtonState state)
         {
-            ButtonEventHandler handler = this.buttonReleased;
+            ButtonEventHandler handler = this.buttonPressed;
 
             if (handler != null)
             {

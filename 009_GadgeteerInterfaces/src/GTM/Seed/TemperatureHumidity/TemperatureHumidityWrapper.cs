@@ -14,6 +14,10 @@ namespace Gadgeteer.Interfaces.GTM.Seed.TemperatureHumidity {
             // first request.
             if (sensorModule == null) throw new ArgumentNullException("sensorModule");
             this.sensorModule = sensorModule;
+            sensorModule.MeasurementComplete += (sender, temperature, relativeHumidity) => {
+                OnTempratureMeasured(temperature);
+                OnHumidityMeasured(relativeHumidity);
+            };
         }
 
         private readonly Modules.Seeed.TemperatureHumidity sensorModule;
