@@ -11,13 +11,6 @@ namespace Gadgeteer.Interfaces.Tests
 {
     public class FakesTests
     {
-        private static T Next<T>(BlockingCollection<T> raised)
-        {
-            T item;
-            Assert.True(raised.TryTake(out item, TimeSpan.FromSeconds(10)), "nothing was raised");
-            return item;
-        }
-
         [Fact]
         public void SetupWiresTheDesktopServices()
         {
@@ -36,8 +29,8 @@ namespace Gadgeteer.Interfaces.Tests
             timer.Tick += ticks.Add;
 
             timer.Start();
-            Assert.Same(timer, Next(ticks));
-            Next(ticks);
+            Assert.Same(timer, Raised.Next(ticks));
+            Raised.Next(ticks);
             Assert.Throws<InvalidOperationException>(() => timer.Start());
             timer.Stop();
 
@@ -52,13 +45,13 @@ namespace Gadgeteer.Interfaces.Tests
             timer.Tick += ticks.Add;
 
             timer.Start();
-            Next(ticks);
+            Raised.Next(ticks);
             Assert.False(timer.IsRunning);
             ITimer again;
             Assert.False(ticks.TryTake(out again, 200));
 
             timer.Restart();
-            Assert.Same(timer, Next(ticks));
+            Assert.Same(timer, Raised.Next(ticks));
         }
 
         [Fact]
@@ -73,8 +66,8 @@ namespace Gadgeteer.Interfaces.Tests
 
                 fake.Press();
 
-                Assert.Equal("pressed Pressed", Next(raised));
-                Assert.Equal("released Released", Next(raised));
+                Assert.Equal("pressed Pressed", Raised.Next(raised));
+                Assert.Equal("released Released", Raised.Next(raised));
             }
         }
 
@@ -91,7 +84,7 @@ namespace Gadgeteer.Interfaces.Tests
                 camera.TakePicture();
                 camera.TakePicture();
 
-                Assert.Equal(new[] { 24, 32, 24 }, new[] { Width(Next(captured)), Width(Next(captured)), Width(Next(captured)) });
+                Assert.Equal(new[] { 24, 32, 24 }, new[] { Width(Raised.Next(captured)), Width(Raised.Next(captured)), Width(Raised.Next(captured)) });
             }
         }
 
@@ -244,11 +237,11 @@ namespace Gadgeteer.Interfaces.Tests
                 sensor.HumidityMeasured += (sender, humidity) => raised.Add("humidity " + humidity);
 
                 sensor.RequestMeasurement();
-                Assert.Equal("temperature 30", Next(raised));
-                Assert.Equal("humidity 0.6", Next(raised));
+                Assert.Equal("temperature 30", Raised.Next(raised));
+                Assert.Equal("humidity 0.6", Raised.Next(raised));
 
                 sensor.StartContinuousMeasurements();
-                Assert.Equal(new[] { "temperature 30", "humidity 0.6", "temperature 30", "humidity 0.6" }, new[] { Next(raised), Next(raised), Next(raised), Next(raised) });
+                Assert.Equal(new[] { "temperature 30", "humidity 0.6", "temperature 30", "humidity 0.6" }, new[] { Raised.Next(raised), Raised.Next(raised), Raised.Next(raised), Raised.Next(raised) });
                 sensor.StopContinuousMeasurements();
                 string late;
                 while (raised.TryTake(out late, 100))

@@ -26,8 +26,8 @@ namespace Gadgeteer.Interfaces.Tests
 
             Mainboard.Input("21 press");
 
-            Assert.Equal("pressed Pressed True", Printed.Next(raised));
-            Assert.Equal("released Released False", Printed.Next(raised));
+            Assert.Equal("pressed Pressed True", Raised.Next(raised));
+            Assert.Equal("released Released False", Raised.Next(raised));
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace Gadgeteer.Interfaces.Tests
 
             camera.TakePicture();
 
-            Assert.Equal(320, Printed.Next(captured).MakeBitmap().Width);
+            Assert.Equal(320, Raised.Next(captured).MakeBitmap().Width);
             Assert.Same(camera, from);
         }
 
@@ -120,8 +120,8 @@ namespace Gadgeteer.Interfaces.Tests
 
             sensor.RequestMeasurement();
 
-            Assert.Equal("temperature 21.5", Printed.Next(raised));
-            Assert.Equal("humidity 0.25", Printed.Next(raised));
+            Assert.Equal("temperature 21.5", Raised.Next(raised));
+            Assert.Equal("humidity 0.25", Raised.Next(raised));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using Xunit;
 
@@ -9,7 +8,7 @@ using Xunit;
 namespace Gadgeteer.Interfaces.Tests
 {
     /// <summary>
-    /// What the stand-in modules print and raise, for the tests to read.
+    /// What the stand-in modules print, for the tests to read.
     /// </summary>
     static class Printed
     {
@@ -27,13 +26,6 @@ namespace Gadgeteer.Interfaces.Tests
                 Console.SetOut(console);
             }
             return writer.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
-        public static T Next<T>(BlockingCollection<T> raised)
-        {
-            T item;
-            Assert.True(raised.TryTake(out item, TimeSpan.FromSeconds(10)), "nothing was raised");
-            return item;
         }
     }
 }

@@ -48,9 +48,10 @@ namespace Gadgeteer.Interfaces.Tests
             new System.Drawing.Bitmap(50, 30).Save(path, ImageFormat.Png);
             using (var camera = new RunningProgram("QuickCamera.exe"))
             {
+                camera.WaitFor("Program Started");
                 camera.Send("3 " + path);
                 camera.Send("11 press");
-                camera.WaitFor("Program Started", "Display_T35 14: 50x30 image at 0,0");
+                camera.WaitFor("Display_T35 14: 50x30 image at 0,0");
             }
             File.Delete(path);
         }

@@ -40,8 +40,8 @@ namespace Gadgeteer.Interfaces.Tests
 
             timer.Start();
             Assert.True(timer.IsRunning);
-            Assert.Same(timer, Printed.Next(ticks));
-            Assert.Same(timer, Printed.Next(ticks));
+            Assert.Same(timer, Raised.Next(ticks));
+            Assert.Same(timer, Raised.Next(ticks));
             timer.Stop();
 
             Assert.False(timer.IsRunning);
@@ -57,7 +57,7 @@ namespace Gadgeteer.Interfaces.Tests
             timer.Tick += ticks.Add;
 
             timer.Start();
-            Printed.Next(ticks);
+            Raised.Next(ticks);
 
             Assert.False(timer.IsRunning);
             Assert.Equal(TimerBehavior.RunOnce, timer.Behavior);
