@@ -46,10 +46,10 @@ namespace Gadgeteer.Interfaces.Fakes
             var holdForAll = new DelayedActionAct(
                 delegate
                 {
-                    // The pressed event fires before IsPressed turns true, so a handler reading
-                    // IsPressed still sees false.
-                    this.OnButtonPressed();
+                    // IsPressed turns true before the pressed event fires, so a handler reading
+                    // IsPressed sees true.
                     this.isPressed = true;
+                    this.OnButtonPressed();
                     
                     // Converts to whole milliseconds, so the default 50 ms hold sleeps 50;
                     // anything under one millisecond sleeps zero.

@@ -69,12 +69,12 @@ namespace GadgeteerRobot
            int rightSpeed=maxSpeed;
            int leftSpeed=maxSpeed;
             // The left reading minus the right, in percentage points; more than 10 means the left
-            // side is brighter, so the right motor stops and the robot turns left. Within ±10 both
+            // side is brighter, so the left motor stops and the robot turns left. Within ±10 both
             // motors run at full speed, so small differences never cause a turn.
             if(percentageDifference > 10) {
-                rightSpeed = 0;
-            } else if(percentageDifference < -10 ){
                 leftSpeed = 0;
+            } else if(percentageDifference < -10 ){
+                rightSpeed = 0;
             }
 
             motorController.MoveMotor(MotorControllerL298.Motor.Left, leftSpeed);

@@ -42,10 +42,9 @@ namespace Gadgeteer.Interfaces.Fakes
             ExecuteAsDelayed(
                 () =>
                     {
-                        OnButtonPressed();
-                        // IsPressed becomes true only after ButtonPressed handlers have returned,
-                        // so handlers see it as false.
+                        // IsPressed is true before ButtonPressed handlers run, as on a real button.
                         isPressed = true;
+                        OnButtonPressed();
                         // A negative length is clamped to zero; the worker thread is held for the
                         // whole press, so the next queued action waits behind it.
                         Thread.Sleep(Math.Max(0, (int)pressFor.TotalMilliseconds));

@@ -18,11 +18,11 @@ namespace Gadgeteer.Interfaces.Tests
                 robot.Send("6 press");
                 robot.WaitFor("Button 6: LED on", "MotorControllerL298 7: Left 53", "MotorControllerL298 7: Right 53");
                 robot.Send("14 80");
-                robot.WaitFor("MotorControllerL298 7: Right 0");
+                robot.WaitFor("MotorControllerL298 7: Left 0");
                 robot.Send("13 95");
-                robot.WaitFor("MotorControllerL298 7: Left 0", "MotorControllerL298 7: Right 53");
+                robot.WaitFor("MotorControllerL298 7: Left 53", "MotorControllerL298 7: Right 0");
                 robot.Send("13 80");
-                robot.WaitFor("MotorControllerL298 7: Left 53");
+                robot.WaitFor("MotorControllerL298 7: Right 53");
                 robot.Send("6 press");
                 robot.WaitFor("MotorControllerL298 7: Left 0", "MotorControllerL298 7: Right 0", "Button 6: LED off");
             }

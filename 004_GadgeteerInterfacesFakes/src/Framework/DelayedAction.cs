@@ -38,15 +38,19 @@ namespace Gadgeteer.Interfaces.Fakes.Framework
         protected void ExecuteAsDelayed(DelayedActionAct act, TimeSpan delay)
         {
             // Waits for any pending action to be taken before queuing another; never times out.
-            while (action != null)
+            // Callers queue one at a time.
+            lock (this)
             {
-                System.Threading.Thread.Sleep(10);
-            }
+                while (action != null)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
 
-            // The deadline is set before the action so the worker never pairs the new action with
-            // a stale deadline.
-            actUntil = DateTime.Now.Add(delay);
-            action = act;
+                // The deadline is set before the action so the worker never pairs the new action
+                // with a stale deadline.
+                actUntil = DateTime.Now.Add(delay);
+                action = act;
+            }
         }
 
         public delegate void DelayedActionAct();

@@ -42,13 +42,16 @@ namespace Gadgeteer.Interfaces.Fakes.Framework
         protected void ExecuteAsDelayed(DelayedActionAct act, TimeSpan delay)
         {
             // Blocks the caller until the previous action has been taken, so queued actions run
-            // one at a time and in order.
-            while (this.action != null)
+            // one at a time and in order; callers queue one at a time.
+            lock (this)
             {
-                Thread.Sleep(10);
+                while (this.action != null)
+                {
+                    Thread.Sleep(10);
+                }
+                actUntil = DateTime.Now.Add(delay);
+                this.action = act;
             }
-            actUntil = DateTime.Now.Add(delay);
-            this.action = act;
         }
     }
 }
