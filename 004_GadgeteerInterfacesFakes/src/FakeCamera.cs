@@ -10,12 +10,12 @@ namespace Gadgeteer.Interfaces.Fakes
     /// </summary>
     public class FakeCamera : DelayedAction, ICamera
     {
-        private static int unNamedButtons;
+        private static int unNamedCameras;
         private PictureCapturedEventHandler _pictureCapturedHandler;
         private PictureBuilder pictureBuilder = new PictureBuilder();
 
         public FakeCamera()
-            : base(String.Concat("camera", ++unNamedButtons))
+            : base(String.Concat("camera", ++unNamedCameras))
         {
         }
 

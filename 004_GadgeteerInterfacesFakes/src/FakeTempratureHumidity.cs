@@ -36,10 +36,10 @@ namespace Gadgeteer.Interfaces.Fakes
         {
             // Copying the handler first means a subscriber removed on another thread cannot make
             // the delegate null between the check and the call.
-            TemperatureMeasurementEventHandler ep = this.TemperatureMeasured;
-            if (ep != null)
+            TemperatureMeasurementEventHandler handler = this.TemperatureMeasured;
+            if (handler != null)
             {
-                ep(this, this.Temperature);
+                handler(this, this.Temperature);
             }
         }
 
@@ -50,10 +50,10 @@ namespace Gadgeteer.Interfaces.Fakes
         public event HumidityMeasurementEventHandler HumidityMeasured;
         protected void OnHumidityMeasured()
         {
-            HumidityMeasurementEventHandler ep = this.HumidityMeasured;
-            if (ep != null)
+            HumidityMeasurementEventHandler handler = this.HumidityMeasured;
+            if (handler != null)
             {
-                ep(this, this.Humidity);
+                handler(this, this.Humidity);
             }
         }
 

@@ -31,9 +31,7 @@ namespace Gadgeteer.Interfaces.Fakes
         public Picture NextPicture()
         {
             var bytes = Resources.GetBytes(images[GetNextIndex()]);
-            var picture = new Picture(bytes, Picture.PictureEncoding.BMP);
-
-            return picture;
+            return new Picture(bytes, Picture.PictureEncoding.BMP);
         }
     }
 }

@@ -6,12 +6,12 @@ namespace Gadgeteer.Interfaces.Fakes
 {
     public class FakeCamera : DelayedAction, ICamera
     {
-        private static int unNamedButtons;
+        private static int unNamedCameras;
 
         /// <summary>
         /// Cameras are named "camera1", "camera2" and so on, counted separately from buttons.
         /// </summary>
-        public FakeCamera() : base("camera" + ++unNamedButtons)
+        public FakeCamera() : base("camera" + ++unNamedCameras)
         {
         }
 

@@ -31,8 +31,7 @@ namespace Gadgeteer.Interfaces.Fakes
             stream.Position = 0;
             // ToArray copies the whole stream whatever its position, so the rewind above does not
             // change the bytes.
-            var pic = new Picture(stream.ToArray(), Picture.PictureEncoding.BMP);
-            return pic;
+            return new Picture(stream.ToArray(), Picture.PictureEncoding.BMP);
         }
     }
 }

@@ -14,8 +14,7 @@ namespace Gadgeteer.Interfaces.GT
                 throw new NotSupportedException("Delays are not supported in NET.MF Timer, might be added by combining 2 timers later on (1: due by RunOnce timer, 2: create from 1.Tick");
 
             var timer = new Timer(interval, behavior.Convert());
-            var result = new TimerWrapper(timer);
-            return result;
+            return new TimerWrapper(timer);
         }
 
         private class TimerWrapper : ITimer

@@ -28,8 +28,7 @@ namespace Gadgeteer.Interfaces.Fakes.Framework
         {
             var bytes = Resources.GetBytes(this.images[this.GetNextIndex()]);
 
-            var package = new Picture(bytes, Picture.PictureEncoding.BMP);
-            return package;
+            return new Picture(bytes, Picture.PictureEncoding.BMP);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Gadgeteer.Interfaces.GTM.Seed.TemperatureHumidity {
             if (sensorModule == null) throw new ArgumentNullException("sensorModule");
             this.sensorModule = sensorModule;
             sensorModule.MeasurementComplete += (sender, temperature, relativeHumidity) => {
-                OnTempratureMeasured(temperature);
+                OnTemperatureMeasured(temperature);
                 OnHumidityMeasured(relativeHumidity);
             };
         }
@@ -24,7 +24,7 @@ namespace Gadgeteer.Interfaces.GTM.Seed.TemperatureHumidity {
 
         public event TemperatureMeasurementEventHandler TemperatureMeasured;
 
-        private void OnTempratureMeasured(double temperature) {
+        private void OnTemperatureMeasured(double temperature) {
             // Copying the delegate to a local first means a subscriber removed between the check
             // and the call cannot cause a null invocation.
             TemperatureMeasurementEventHandler handler = TemperatureMeasured;
