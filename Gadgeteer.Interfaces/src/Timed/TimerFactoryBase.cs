@@ -31,8 +31,8 @@ namespace Gadgeteer.Interfaces.Timed
         /// <summary>
         /// The TimeSpan overloads use a zero due time, so the first tick is due immediately.
         /// </summary>
-        public ITimer Create(TimeSpan interval, TimerBehavior behavior) { return Create(TimeSpanFromMilliseconds(0), interval, behavior); }
+        public ITimer Create(TimeSpan interval, TimerBehavior behavior) { return Create(TimeSpan.Zero, interval, behavior); }
         public ITimer Create(int intervalMiliseconds) { return Create(TimeSpanFromMilliseconds(intervalMiliseconds), TimeSpanFromMilliseconds(intervalMiliseconds), defaultBehaviour); }
-        public ITimer Create(TimeSpan interval) { return Create(TimeSpanFromMilliseconds(0), interval, defaultBehaviour); }
+        public ITimer Create(TimeSpan interval) { return Create(TimeSpan.Zero, interval, defaultBehaviour); }
     }
 }

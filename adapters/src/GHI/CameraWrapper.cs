@@ -34,13 +34,13 @@ namespace Gadgeteer.Interfaces.GHI
             OnPictureCaptured(picture);
         }
 
-        private PictureCapturedEventHandler PictureCapturedEvent;
+        private PictureCapturedEventHandler pictureCaptured;
 
         void OnPictureCaptured(Gadgeteer.Picture picture)
         {
             // Copying the delegate to a local first means a handler removed on another thread
             // between the null check and the call cannot make the invocation null.
-            var handler = PictureCapturedEvent;
+            var handler = pictureCaptured;
             if (handler != null) handler(this, picture);
         }
 
@@ -49,9 +49,9 @@ namespace Gadgeteer.Interfaces.GHI
             // Synchronized accessors lock the instance, so concurrent subscribe and unsubscribe
             // calls cannot lose a handler while combining delegates.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { PictureCapturedEvent += value; }
+            add { pictureCaptured += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { PictureCapturedEvent -= value; }
+            remove { pictureCaptured -= value; }
         }
     }
 }
